@@ -14,11 +14,11 @@ namespace CaldaRen.JalteRex
         private IAcfTreeNode m_node;
         private AcfMainNodeType m_mainNodeType;
         private NODETYPE m_nNodeType;
-        public FormAddVar(AcfMainNodeType mainNodeType, IAcfTreeNode node, NODETYPE nModeType, List<string> listTag)
+        public FormAddVar(AcfMainNodeType mainNodeType, IAcfTreeNode node, NODETYPE nNodeType, List<string> listTag)
         {
             m_node = node;            
             m_mainNodeType = mainNodeType;
-            m_nNodeType = nModeType;
+            m_nNodeType = nNodeType;
             m_listTag = listTag;           
             InitializeComponent();
         }
