@@ -29,7 +29,7 @@ namespace CaldaRen.JalteRex
         private void InitializeComponent()
         {
             this.lbTagName = new System.Windows.Forms.Label();
-            this.btbCreateVar = new System.Windows.Forms.Button();
+            this.btnCreateVar = new System.Windows.Forms.Button();
             this.listTagName = new System.Windows.Forms.ListBox();
             this.btnClose = new System.Windows.Forms.Button();
             this.label_VarName = new System.Windows.Forms.Label();
@@ -48,15 +48,15 @@ namespace CaldaRen.JalteRex
             this.lbTagName.TabIndex = 2;
             this.lbTagName.Text = "Tag Name";
             // 
-            // btbCreateVar
+            // btnCreateVar
             // 
-            this.btbCreateVar.Location = new System.Drawing.Point(208, 489);
-            this.btbCreateVar.Name = "btbCreateVar";
-            this.btbCreateVar.Size = new System.Drawing.Size(87, 23);
-            this.btbCreateVar.TabIndex = 3;
-            this.btbCreateVar.Text = "Create Variable";
-            this.btbCreateVar.UseVisualStyleBackColor = true;
-            this.btbCreateVar.Click += new System.EventHandler(this.btbCreateVar_Click);
+            this.btnCreateVar.Location = new System.Drawing.Point(208, 489);
+            this.btnCreateVar.Name = "btnCreateVar";
+            this.btnCreateVar.Size = new System.Drawing.Size(87, 23);
+            this.btnCreateVar.TabIndex = 3;
+            this.btnCreateVar.Text = "Create Variable";
+            this.btnCreateVar.UseVisualStyleBackColor = true;
+            this.btnCreateVar.Click += new System.EventHandler(this.btnCreateVar_Click);
             // 
             // listTagName
             // 
@@ -135,7 +135,7 @@ namespace CaldaRen.JalteRex
             this.Controls.Add(this.label_VarName);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.listTagName);
-            this.Controls.Add(this.btbCreateVar);
+            this.Controls.Add(this.btnCreateVar);
             this.Controls.Add(this.lbTagName);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
@@ -152,7 +152,7 @@ namespace CaldaRen.JalteRex
         #endregion
 
         private System.Windows.Forms.Label lbTagName;
-        private System.Windows.Forms.Button btbCreateVar;
+        private System.Windows.Forms.Button btnCreateVar;
         private System.Windows.Forms.ListBox listTagName;
         private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.Label label_VarName;

@@ -36,7 +36,7 @@ namespace CaldaRen.JalteRex
             }
         }
 
-        private void btbCreateVar_Click(object sender, EventArgs e)
+        private void btnCreateVar_Click(object sender, EventArgs e)
         {
             string szVarName = "";
             string szTags = "";
