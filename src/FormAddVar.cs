@@ -125,7 +125,7 @@ namespace CaldaRen.JalteRex
         private void textIndex_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Only Backspace (8) and number characters are let through to the start index box.
-            if ((e.KeyChar == 8) || (char.IsNumber(e.KeyChar)))
+            if ((e.KeyChar == (char)Keys.Back) || (char.IsNumber(e.KeyChar)))
             {
 
             }
